@@ -1,0 +1,44 @@
+using Interop.SECSERVEROBJECTLib;
+using System;
+using System.Runtime.InteropServices;
+
+namespace SLMServerCLS
+{
+    [ClassInterface(ClassInterfaceType.AutoDual)]
+    public class clsServer : IclsServer
+    {
+        SecServer mySecurityServer;
+        ISecCallback myCallBack;
+
+        public clsServer()
+        {
+            if (mySecurityServer == null)
+            {
+                mySecurityServer = new SecServer();
+            };
+        }
+
+        public bool SLMCheckoutLicense(string licenseName, string version, out int cookie, LicenseImportance_enum importance, out string result)
+        {
+            myCallBack = null;
+            result = mySecurityServer.CheckoutLicense(licenseName, version, out cookie, myCallBack, importance);
+            if (result != String.Empty)
+            {
+                return false;
+            }
+            return true;
+        }
+
+        public LicenseStatus_enum SLMValidateLicense(int cookie, bool bWait)
+        {
+            int newBWait = 1;
+            if (!bWait) { newBWait = 0; };
+            return mySecurityServer.ValidateLicense(cookie, newBWait);
+        }
+
+        public void SLMReleaseLicense(int cookie)
+        {
+            mySecurityServer.ReleaseLicense(cookie);
+        }
+    }
+}
