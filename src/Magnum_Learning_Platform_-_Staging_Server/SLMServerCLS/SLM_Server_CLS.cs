@@ -31,9 +31,7 @@ namespace SLMServerCLS
 
         public LicenseStatus_enum SLMValidateLicense(int cookie, bool bWait)
         {
-            int newBWait = 1;
-            if (!bWait) { newBWait = 0; };
-            return mySecurityServer.ValidateLicense(cookie, newBWait);
+            return mySecurityServer.ValidateLicense(cookie, bWait ? 1 : 0);
         }
 
         public void SLMReleaseLicense(int cookie)
