@@ -17,7 +17,7 @@ namespace SLMServerCLS
             if (mySecurityServer == null)
             {
                 mySecurityServer = new SecServer();
-            };
+            }
         }
 
         public bool SLMCheckoutLicense(string licenseName, string version, out int cookie, LicenseImportance_enum importance, out string result)
